@@ -1,0 +1,51 @@
+using Renvelio.Backend.MANAGER;
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using EMR.DAO.Base;
+using System;
+using System.Collections.Generic;
+using EMR.EFMODEL.DataModels;
+using EMR.Filter;
+namespace EMR.GetManager.GetRecordBO.EmrRecordData.Ev
+{
+    /// <summary>
+    /// Looks up the record-data rows whose ids are in a list.
+    /// </summary>
+    class EmrRecordDataGetBehaviorListId : BusinessBase, IGet
+    {
+        private List<long> filter;
+        internal EmrRecordDataGetBehaviorListId(List<long> ids)
+        {
+            this.filter = ids;
+        }
+
+        internal EmrRecordDataGetBehaviorListId(CommonParam param, List<long> ids)
+            : base(param)
+        {
+            this.filter = ids;
+        }
+
+        object IGet.Get()
+        {
+            List<EMR.EFMODEL.DataModels.EMR_RECORD_DATA> result = null;
+            try
+            {
+                // A null list yields null and does not set HasException.
+                if (filter != null)
+                {
+                    // This local shadows the field, so this.filter below is still the id list.
+                    EmrRecordDataFilterQuery filter = new EmrRecordDataFilterQuery();
+                    filter.IDs = this.filter;
+                    result = DAOWorker.EmrRecordDataDAO.Get(filter.Query(), param);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                param.HasException = true;
+                result = null;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using Renvelio.Backend.MANAGER;
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using System;
+using EMR.LibraryBug;
+namespace EMR.GetManager.GetSignerBO
+{
+    /// <summary>
+    /// Public entry point for signer lookups.
+    /// </summary>
+    public class GetSignerBusiness : BusinessBase
+    {
+        public GetSignerBusiness()
+            : base()
+        {
+
+        }
+
+        public GetSignerBusiness(CommonParam param)
+            : base(param)
+        {
+
+        }
+
+        public IGet GetBehavior<T>(object data)
+        {
+            IGet result = null;
+            try
+            {
+                result = new Get(param, data).Execute<T>();
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = null;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// A List result cannot be converted by Convert.ChangeType, so a List T ends in the catch
+        /// and returns default(T).
+        /// </summary>
+        public T Get<T>(object data)
+        {
+            T result = default(T);
+            try
+            {
+                IGet behavior = new Get(param, data).Execute<T>();
+                // A null behavior gives default(T).
+                result = behavior != null ? (T)Convert.ChangeType(behavior.Get(), typeof(T)) : default(T);
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = default(T);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using Renvelio.Backend.MANAGER;
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using EMR.DAO.Base;
+using System;
+using System.Collections.Generic;
+using EMR.EFMODEL.DataModels;
+using EMR.Filter;
+namespace EMR.GetManager.GetTreatmentBO.EmrTreatment.Ev
+{
+    /// <summary>
+    /// Looks up the treatments whose ids are in a list.
+    /// </summary>
+    class EmrTreatmentGetBehaviorListId : BusinessBase, IGet
+    {
+        private List<long> filter;
+        internal EmrTreatmentGetBehaviorListId(List<long> ids)
+        {
+            this.filter = ids;
+        }
+
+        internal EmrTreatmentGetBehaviorListId(CommonParam param, List<long> ids)
+            : base(param)
+        {
+            this.filter = ids;
+        }
+
+        object IGet.Get()
+        {
+            List<EMR.EFMODEL.DataModels.EMR_TREATMENT> result = null;
+            try
+            {
+                // A null list yields null and does not set HasException.
+                if (filter != null)
+                {
+                    // This local shadows the field, so this.filter below is still the id list.
+                    EmrTreatmentFilterQuery filter = new EmrTreatmentFilterQuery();
+                    filter.IDs = this.filter;
+                    result = DAOWorker.EmrTreatmentDAO.Get(filter.Query(), param);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                param.HasException = true;
+                result = null;
+            }
+            return result;
+        }
+    }
+}

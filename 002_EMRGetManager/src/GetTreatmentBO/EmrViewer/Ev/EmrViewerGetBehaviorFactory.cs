@@ -1,0 +1,54 @@
+using Renvelio.Backend.MANAGER;
+using Renvelio.Common.Logging;
+using Renvelio.Core;
+using EMR.LibraryBug;
+using EMR.UTILITY;
+using System;
+using System.Collections.Generic;
+namespace EMR.GetManager.GetTreatmentBO.EmrViewer.Ev
+{
+    /// <summary>
+    /// Viewers have no code lookup, so a string filter goes to the bug-code path.
+    /// </summary>
+    class EmrViewerGetBehaviorFactory
+    {
+        internal static IGet MakeIGet(CommonParam param, object filter)
+        {
+            IGet result = null;
+            try
+            {
+                // The filter type must match exactly: long, List<long> or EmrViewerFilterQuery.
+                if (filter.GetType() == typeof(long))
+                {
+                    result = new EmrViewerGetBehaviorId(param, (long)filter);
+                }
+                else if (filter.GetType() == typeof(List<long>))
+                {
+                    result = new EmrViewerGetBehaviorListId(param, (List<long>)filter);
+                }
+                else if (filter.GetType() == typeof(EmrViewerFilterQuery))
+                {
+                    result = new EmrViewerGetBehaviorFilterQuery(param, (EmrViewerFilterQuery)filter);
+                }
+
+                // Turns an unsupported filter type into the handled factory-error path, which sets
+                // the bug code.
+                if (result == null) throw new NullReferenceException();
+
+            }
+            catch (NullReferenceException ex)
+            {
+                BugUtil.SetBugCode(param, Bug.Enum.CREATE_BEHAVIOR_FACTORY_ERR);
+                // A null filter throws again here from filter.GetType().
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                result = null;
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = null;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using EMR.Filter;
+
+namespace EMR.Filter
+{
+    public class EmrBusinessFilter : FilterBase
+    {
+        private string businessCodeExact;
+
+        /// <summary>
+        /// The code string is kept exactly as assigned, and null leaves it unset.
+        /// </summary>
+        public string BUSINESS_CODE__EXACT
+        {
+            get
+            {
+                return this.businessCodeExact;
+            }
+            set
+            {
+                this.businessCodeExact = value;
+            }
+        }
+    }
+}

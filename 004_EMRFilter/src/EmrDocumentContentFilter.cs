@@ -1,0 +1,38 @@
+using EMR.Filter;
+using System.Collections.Generic;
+
+namespace EMR.Filter
+{
+    public class EmrDocumentContentFilter : FilterBase
+    {
+        private long? documentId;
+        private List<long> documentIds;
+
+        public long? DOCUMENT_ID
+        {
+            get
+            {
+                return this.documentId;
+            }
+            set
+            {
+                this.documentId = value;
+            }
+        }
+
+        /// <summary>
+        /// Stored by reference as given. A null list and an empty list stay distinct here.
+        /// </summary>
+        public List<long> DOCUMENT_IDs
+        {
+            get
+            {
+                return this.documentIds;
+            }
+            set
+            {
+                this.documentIds = value;
+            }
+        }
+    }
+}
