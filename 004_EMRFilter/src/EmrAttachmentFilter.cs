@@ -5,6 +5,7 @@ namespace EMR.Filter
 {
     public class EmrAttachmentFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_ATTACHMENT, bool>>> listExpression;
         private long? documentId;
         private List<long> documentIds;
 

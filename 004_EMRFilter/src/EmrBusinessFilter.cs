@@ -4,6 +4,7 @@ namespace EMR.Filter
 {
     public class EmrBusinessFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_BUSINESS, bool>>> listExpression;
         private string businessCodeExact;
 
         /// <summary>

@@ -4,6 +4,7 @@ namespace EMR.Filter
 {
     public class EmrConfigFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_CONFIG, bool>>> listExpression;
         private string keyExact;
 
         /// <summary>

@@ -7,5 +7,6 @@ namespace EMR.Filter
     /// </summary>
     public class EmrDeviceFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_DEVICE, bool>>> listExpression;
     }
 }

@@ -9,6 +9,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrDocumentFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_DOCUMENT, bool>>> listExpression;
         private string documentCodeExact;
         private string treatmentCodeExact;
         private string mergeCodeExact;

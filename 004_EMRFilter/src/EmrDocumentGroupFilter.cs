@@ -8,6 +8,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrDocumentGroupFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_DOCUMENT_GROUP, bool>>> listExpression;
         private string documentGroupCodeExact;
         private long? parentId;
         private List<long> parentIds;

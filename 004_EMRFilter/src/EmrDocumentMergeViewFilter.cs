@@ -10,6 +10,8 @@ namespace EMR.Filter
     /// </summary>
     public class EmrDocumentMergeViewFilter
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_DOCUMENT, bool>>> listExpression;
+        protected Inventec.Backend.MANAGER.OrderProcessorBase OrderProcess;
         /// <summary>
         /// Static and readonly, so the single value -1 is shared by every instance and fixed after
         /// type initialisation. Being protected, only this class and derived ones can read it.

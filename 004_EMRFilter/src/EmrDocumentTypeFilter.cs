@@ -4,6 +4,7 @@ namespace EMR.Filter
 {
     public class EmrDocumentTypeFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_DOCUMENT_TYPE, bool>>> listExpression;
         private string documentTypeCodeExact;
         private bool? isAllowPatientIssue;
 

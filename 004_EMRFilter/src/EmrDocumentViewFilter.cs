@@ -1,6 +1,3 @@
-using EMR.Base;
-using EMR.Filter.INTERFACE;
-using EMR.Utilities;
 using System.Collections.Generic;
 
 namespace EMR.Filter
@@ -11,6 +8,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrDocumentViewFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_DOCUMENT, bool>>> listExpression;
         /// <summary>
         /// Up to four sort keys, applied in order 1 to 4; each ORDER_DIRECTIONn pairs with the
         /// ORDER_FIELDn of the same number.

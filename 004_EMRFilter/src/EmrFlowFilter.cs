@@ -1,5 +1,3 @@
-using EMR.Filter.INTERFACE;
-using EMR.Utilities;
 using System.Collections.Generic;
 
 
@@ -11,6 +9,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrFlowFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_FLOW, bool>>> listExpression;
         public string FLOW_CODE__EXACT { get; set; }
 
         public long? BUSINESS_ID { get; set; }

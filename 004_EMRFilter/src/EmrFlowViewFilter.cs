@@ -1,4 +1,3 @@
-using EMR.Filter.INTERFACE;
 using System.Collections.Generic;
 
 namespace EMR.Filter
@@ -8,6 +7,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrFlowViewFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_FLOW, bool>>> listExpression;
         public string FLOW_CODE__EXACT { get; set; }
         public string ROOM_CODE__EXACT { get; set; }
         public string ROOM_TYPE_CODE__EXACT { get; set; }

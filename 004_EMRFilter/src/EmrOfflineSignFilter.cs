@@ -9,6 +9,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrOfflineSignFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_OFFLINE_SIGN, bool>>> listExpression;
         private long? tdlDocumentId;
         private long? signId;
         private long? signSttId;

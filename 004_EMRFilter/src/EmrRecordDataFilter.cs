@@ -1,4 +1,3 @@
-using EMR.Filter.INTERFACE;
 
 namespace EMR.Filter
 {
@@ -7,6 +6,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrRecordDataFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_RECORD_DATA, bool>>> listExpression;
 
     }
 }

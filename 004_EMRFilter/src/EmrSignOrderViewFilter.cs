@@ -9,6 +9,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrSignOrderViewFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_SIGN_ORDER, bool>>> listExpression;
         private long? signTempId;
         private long? signerId;
         private List<long> signTempIds;

@@ -7,5 +7,6 @@ namespace EMR.Filter
     /// </summary>
     public class EmrSignTempFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_SIGN_TEMP, bool>>> listExpression;
     }
 }

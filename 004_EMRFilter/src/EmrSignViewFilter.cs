@@ -8,6 +8,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrSignViewFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_SIGN, bool>>> listExpression;
         public System.String LOGINNAME__EXACT { get; set; }
         public System.String DEPARTMENT_CODE__EXACT { get; set; }
         public System.String PATIENT_CODE__EXACT { get; set; }

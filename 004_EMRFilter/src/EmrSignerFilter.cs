@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EMR.Filter.INTERFACE;
 
 namespace EMR.Filter
 {
@@ -8,6 +7,8 @@ namespace EMR.Filter
     /// </summary>
     public class EmrSignerFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_SIGNER, bool>>> listExpression;
+        protected System.Collections.Generic.List<string> listExpressionSql;
         public string LOGINNAME__EXACT { get; set; }
         public string DEPARTMENT_CODE__EXACT { get; set; }
 		public List<string> LOGINNAMEs { get; set; }

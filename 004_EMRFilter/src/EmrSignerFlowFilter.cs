@@ -1,5 +1,3 @@
-using EMR.Filter.INTERFACE;
-using EMR.Utilities;
 using System.Collections.Generic;
 
 namespace EMR.Filter
@@ -9,6 +7,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrSignerFlowFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_SIGNER_FLOW, bool>>> listExpression;
         public long? SIGNER_ID { get; set; }
         public long? FLOW_ID { get; set; }
 		public List<long> SIGNER_IDs { get; set; }

@@ -1,5 +1,3 @@
-using EMR.Filter.INTERFACE;
-using EMR.Utilities;
 using System.Collections.Generic;
 
 namespace EMR.Filter
@@ -10,6 +8,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrSignerFlowViewFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_SIGNER_FLOW, bool>>> listExpression;
         public string FLOW_CODE__EXACT { get; set; }
         public string BUSINESS_CODE__EXACT { get; set; }
         public string LOGINNAME__EXACT { get; set; }

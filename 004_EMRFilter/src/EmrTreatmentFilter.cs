@@ -8,6 +8,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrTreatmentFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_TREATMENT, bool>>> listExpression;
         /// <summary>
         /// TREATMENT_CODE__EXACT matches one code, while TREATMENT_CODEs at the end of the class
         /// takes a list. Both exist as separate properties.

@@ -7,6 +7,7 @@ namespace EMR.Filter
     /// </summary>
     public class EmrViewerFilter : FilterBase
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.EMR_VIEWER, bool>>> listExpression;
         public System.String REQUEST_LOGINNAME__EXACT { get; set; }
         public System.String DEPARTMENT_CODE__EXACT { get; set; }
         public System.String APPROVAL_LOGINNAME__EXACT { get; set; }

@@ -1,10 +1,9 @@
 using EMR.EFMODEL.DataModels;
 using EMR.Filter;
 using EMR.UTILITY;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 using System.Linq;
 namespace EMR.GetManager.GetDocumentBO

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Inventec.Core;
 using Inventec.Backend.MANAGER;
-using Inventec.Fss.Client;
 using EMR.Filter;
 using EMR.DAO.Base;
 
@@ -97,6 +96,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrBusiness.Ev
 
     partial class EmrBusinessGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrBusinessFilterQuery filterQuery;
         internal EmrBusinessGetBehaviorFilterQuery(EmrBusinessFilterQuery filter) : base()
         {
             this.filterQuery = filter;

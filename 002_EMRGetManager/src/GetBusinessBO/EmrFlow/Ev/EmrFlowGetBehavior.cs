@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Inventec.Core;
 using Inventec.Backend.MANAGER;
-using Inventec.Fss.Client;
 using EMR.Filter;
 using EMR.DAO.Base;
 
@@ -94,6 +93,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrFlow.Ev
 
     partial class EmrFlowGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrFlowFilterQuery filterQuery;
         internal EmrFlowGetBehaviorFilterQuery(EmrFlowFilterQuery filter) : base()
         {
             this.filterQuery = filter;

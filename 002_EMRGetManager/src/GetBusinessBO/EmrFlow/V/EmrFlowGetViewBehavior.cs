@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Inventec.Core;
 using Inventec.Backend.MANAGER;
-using Inventec.Fss.Client;
 using EMR.EFMODEL.DataModels;
 using EMR.DAO.Base;
 using EMR.Filter;
@@ -95,6 +94,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrFlow.V
     
     partial class EmrFlowGetViewBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrFlowViewFilterQuery filterQuery;
         internal EmrFlowGetViewBehaviorFilterQuery(EmrFlowViewFilterQuery filter) : base()
         {
             this.filterQuery = filter;

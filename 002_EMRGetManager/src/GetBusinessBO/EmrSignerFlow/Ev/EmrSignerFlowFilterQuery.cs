@@ -1,8 +1,8 @@
 using EMR.DAO.StagingObject;
 using EMR.EFMODEL.DataModels;
 using EMR.Filter;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

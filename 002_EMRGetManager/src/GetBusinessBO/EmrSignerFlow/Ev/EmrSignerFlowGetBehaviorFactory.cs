@@ -3,8 +3,6 @@ using EMR.LibraryBug;
 using EMR.UTILITY;
 using Inventec.Core;
 using Inventec.Common.Logging;
-using Inventec.Common.TypeConvert;
-using Inventec.Token.ResourceSystem;
 using System;
 using System.Collections.Generic;
 
@@ -43,7 +41,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrSignerFlow.Ev
             }
             catch (NullReferenceException ex)
             {
-                BugUtil.SetBugCode(param, Bug.Enum.INVALID_WRONG_INPUT);
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.INVALID_WRONG_INPUT);
                 // A null filter also throws here, and this GetType call throws again inside the
                 // handler.
                 LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);

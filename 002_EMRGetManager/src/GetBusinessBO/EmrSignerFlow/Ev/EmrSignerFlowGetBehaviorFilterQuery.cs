@@ -11,6 +11,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrSignerFlow.Ev
 {
     partial class EmrSignerFlowGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignerFlowFilterQuery filterQuery;
         internal EmrSignerFlowGetBehaviorFilterQuery(EmrSignerFlowFilterQuery filter)
             : base()
         {

@@ -11,6 +11,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrSignerFlow.V
 {
     partial class EmrSignerFlowGetViewBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignerFlowViewFilterQuery filterQuery;
         internal EmrSignerFlowGetViewBehaviorFilterQuery(EmrSignerFlowViewFilterQuery filter)
             : base()
         {

@@ -11,6 +11,7 @@ namespace EMR.GetManager.GetConfigBO.EmrConfig.Ev
 {
     partial class EmrConfigGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrConfigFilterQuery filterQuery;
         internal EmrConfigGetBehaviorFilterQuery(EmrConfigFilterQuery filter)
             : base()
         {

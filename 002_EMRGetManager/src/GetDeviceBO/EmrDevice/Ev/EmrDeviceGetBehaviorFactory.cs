@@ -3,8 +3,6 @@ using EMR.LibraryBug;
 using EMR.UTILITY;
 using Inventec.Core;
 using Inventec.Common.Logging;
-using Inventec.Common.TypeConvert;
-using Inventec.Token.ResourceSystem;
 using System;
 using System.Collections.Generic;
 
@@ -46,7 +44,7 @@ namespace EMR.GetManager.GetDeviceBO.EmrDevice.Ev
             }
             catch (NullReferenceException ex)
             {
-                BugUtil.SetBugCode(param, Bug.Enum.INVALID_WRONG_INPUT);
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.INVALID_WRONG_INPUT);
                 // With a null filter this GetType call throws again inside the handler.
                 LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
                 result = null;

@@ -11,6 +11,7 @@ namespace EMR.GetManager.GetDeviceBO.EmrDevice.Ev
 {
     partial class EmrDeviceGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrDeviceFilterQuery filterQuery;
         internal EmrDeviceGetBehaviorFilterQuery(EmrDeviceFilterQuery filter)
             : base()
         {

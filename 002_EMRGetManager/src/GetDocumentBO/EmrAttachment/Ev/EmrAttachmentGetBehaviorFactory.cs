@@ -1,6 +1,5 @@
-using Renvelio.Common.Logging;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 

@@ -1,9 +1,8 @@
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 
@@ -11,6 +10,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrAttachment.Ev
 {
     partial class EmrAttachmentGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrAttachmentFilterQuery filterQuery;
         /// <summary>
         /// This constructor skips base(param), so Get depends on whatever param BusinessBase holds
         /// without one.
@@ -32,7 +32,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrAttachment.Ev
             try
             {
                 
-                // filterQuery is declared in another part of this partial class; a null filter
+                // A null filterQuery
                 // throws here and the result is null.
                 result = DAOWorker.EmrAttachmentDAO.Get(filterQuery.Query(), param);
             }

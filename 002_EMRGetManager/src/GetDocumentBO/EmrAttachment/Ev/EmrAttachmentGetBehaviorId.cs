@@ -1,9 +1,8 @@
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 
 namespace EMR.GetManager.GetDocumentBO.EmrAttachment.Ev

@@ -1,11 +1,11 @@
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 using EMR.DAO.StagingObject;
 using EMR.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
 {

@@ -1,6 +1,6 @@
 using EMR.EFMODEL.DataModels;
-using Renvelio.Core;
-using Renvelio.Backend.MANAGER;
+using Inventec.Core;
+using Inventec.Backend.MANAGER;
 using System;
 using EMR.DAO.Base;
 using EMR.Filter;
@@ -32,7 +32,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = null;
             }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using EMR.LibraryBug.Bug;
 using EMR.UTILITY;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Common.Logging;
+using Inventec.Core;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
 {
@@ -24,8 +24,8 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
                 result = new EmrDocumentGetBehaviorListId(param, (List<Int64>)filter);
                 else if (filter.GetType() == typeof(String))
                 result = new EmrDocumentGetBehaviorCode(param, filter.ToString());
-                else if (filter.GetType() == typeof(Filter.EmrDocumentFilterQuery))
-                result = new EmrDocumentGetBehaviorFilterQuery(param, (Filter.EmrDocumentFilterQuery)filter);
+                else if (filter.GetType() == typeof(EmrDocumentFilterQuery))
+                result = new EmrDocumentGetBehaviorFilterQuery(param, (EmrDocumentFilterQuery)filter);
 
                 // Unsupported types are routed to the handler below, which sets bug code 998 and
                 // returns null. If filter is null, the log line throws again.
@@ -40,7 +40,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
 

@@ -10,6 +10,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
 {
     partial class EmrDocumentGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrDocumentFilterQuery filterQuery;
         internal EmrDocumentGetBehaviorFilterQuery(EmrDocumentFilterQuery filter)
         {
             this.filterQuery = filter;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using EMR.LibraryBug.Bug;
 using EMR.UTILITY;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Common.Logging;
+using Inventec.Core;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
 {
@@ -27,10 +27,10 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
                 result = new EmrDocumentGetViewBehaviorListId(param, (List<Int64>)filter);
                 else if (filter.GetType() == typeof(String))
                 result = new EmrDocumentGetViewBehaviorCode(param, filter.ToString());
-                else if (filter.GetType() == typeof(Filter.EmrDocumentViewFilterQuery))
-                result = new EmrDocumentGetViewBehaviorFilterQuery(param, (Filter.EmrDocumentViewFilterQuery)filter);
-                else if (filter.GetType() == typeof(Filter.EmrDocumentMergeViewFilterQuery))
-                result = new EmrDocumentGetViewBehaviorMergeFilterQuery(param, (Filter.EmrDocumentMergeViewFilterQuery)filter);
+                else if (filter.GetType() == typeof(EmrDocumentViewFilterQuery))
+                result = new EmrDocumentGetViewBehaviorFilterQuery(param, (EmrDocumentViewFilterQuery)filter);
+                else if (filter.GetType() == typeof(EmrDocumentMergeViewFilterQuery))
+                result = new EmrDocumentGetViewBehaviorMergeFilterQuery(param, (EmrDocumentMergeViewFilterQuery)filter);
 
                 // An unmatched type is sent through the NullReferenceException handler, so it gets
                 // bug code 998 and returns null.
@@ -45,7 +45,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
 

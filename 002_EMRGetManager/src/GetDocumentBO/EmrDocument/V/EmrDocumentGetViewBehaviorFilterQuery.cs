@@ -1,14 +1,15 @@
 using EMR.EFMODEL.DataModels;
 using EMR.Filter;
-using Renvelio.Core;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 using EMR.DAO.Base;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
 {
-    partial class EmrDocumentGetViewBehaviorFilterQuery : Renvelio.Backend.MANAGER.BusinessBase, IGet
+    partial class EmrDocumentGetViewBehaviorFilterQuery : Inventec.Backend.MANAGER.BusinessBase, IGet
     {
+        private EmrDocumentViewFilterQuery filterQuery;
         internal EmrDocumentGetViewBehaviorFilterQuery(EmrDocumentViewFilterQuery filter)
             : base()
         {
@@ -37,7 +38,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = null;
             }

@@ -1,16 +1,17 @@
 using EMR.EFMODEL.DataModels;
 using EMR.Filter;
-using Renvelio.Core;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using EMR.DAO.Base;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
 {
-    partial class EmrDocumentGetViewBehaviorMergeFilterQuery : Renvelio.Backend.MANAGER.BusinessBase, IGet
+    partial class EmrDocumentGetViewBehaviorMergeFilterQuery : Inventec.Backend.MANAGER.BusinessBase, IGet
     {
+        private EmrDocumentMergeViewFilterQuery filterQuery;
         internal EmrDocumentGetViewBehaviorMergeFilterQuery(EmrDocumentMergeViewFilterQuery filter) : base()
         {
             this.filterQuery = filter;
@@ -206,7 +207,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // On any exception the result is null and HasException is set, so callers must
                 // tell null (failure) apart from an empty list.
                 param.HasException = true;

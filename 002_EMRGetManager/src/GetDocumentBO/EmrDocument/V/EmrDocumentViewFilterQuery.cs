@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 using EMR.DAO.StagingObject;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Core;
+using Inventec.Core;
 using System.Linq.Expressions;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
@@ -366,7 +366,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
                     // Accents are removed from the keyword after lowercasing and trimming, to
                     // compare against the unsigned name columns, which are also lowercased in the
                     // query.
-                    KEY_WORD_UNSIGN = Renvelio.Common.String.Convert.UnSignVNese(KEY_WORD_UNSIGN.ToLower().Trim());
+                    KEY_WORD_UNSIGN = Inventec.Common.String.Convert.UnSignVNese(KEY_WORD_UNSIGN.ToLower().Trim());
                     this.listExpression.Add(o => o.DOCUMENT_NAME_UNSIGN.ToLower().Contains(this.KEY_WORD_UNSIGN)|| o.PATIENT_NAME_UNSIGN.ToLower().Contains(this.KEY_WORD_UNSIGN));
                 }
 

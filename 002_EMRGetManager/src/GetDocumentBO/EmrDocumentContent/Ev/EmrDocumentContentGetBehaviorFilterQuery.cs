@@ -1,9 +1,8 @@
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 using System.Collections.Generic;
 
@@ -11,6 +10,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocumentContent.Ev
 {
     partial class EmrDocumentContentGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrDocumentContentFilterQuery filterQuery;
         /// <summary>
         /// This constructor skips base(param), so param is whatever BusinessBase holds without one.
         /// </summary>
@@ -31,7 +31,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocumentContent.Ev
             try
             {
                 
-                // filterQuery comes from another part of this partial class; if it is null the
+                // If filterQuery is null the
                 // call throws and the result is null.
                 result = DAOWorker.EmrDocumentContentDAO.Get(filterQuery.Query(), param);
             }

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Backend.MANAGER; 
+using Inventec.Backend.MANAGER; 
 using EMR.Filter;
 using EMR.DAO.StagingObject;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using EMR.EFMODEL.DataModels;
 using EMR.DAO.Base;
 

@@ -1,9 +1,9 @@
 using System;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocumentType.Ev
 {

@@ -1,15 +1,16 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocumentType.Ev
 {
     partial class EmrDocumentTypeGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrDocumentTypeFilterQuery filterQuery;
         internal EmrDocumentTypeGetBehaviorFilterQuery(EmrDocumentTypeFilterQuery filter)
         {
             this.filterQuery = filter;

@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using EMR.EFMODEL.DataModels;
 using EMR.DAO.Base;
 using System;

@@ -1,5 +1,5 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 using EMR.DAO.StagingObject;
 using EMR.EFMODEL.DataModels;
 using EMR.Filter;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using EMR.LibraryBug.Bug;
 using EMR.UTILITY;
 
@@ -40,7 +40,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrOfflineSign.Ev
             }
             catch (NullReferenceException ex)
             {
-                BugUtil.SetBugCode(param, Enum.GENERAL_ERROR);
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.GENERAL_ERROR);
                 LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }

@@ -1,15 +1,16 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 
 namespace EMR.GetManager.GetDocumentBO.EmrOfflineSign.Ev
 {
     partial class EmrOfflineSignGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrOfflineSignFilterQuery filterQuery;
         internal EmrOfflineSignGetBehaviorFilterQuery(EmrOfflineSignFilterQuery filter)
         {
             this.filterQuery = filter;

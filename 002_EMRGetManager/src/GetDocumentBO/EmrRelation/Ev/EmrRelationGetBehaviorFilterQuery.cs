@@ -9,6 +9,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrRelation.Ev
 {
     partial class EmrRelationGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrRelationFilterQuery filterQuery;
         internal EmrRelationGetBehaviorFilterQuery(EmrRelationFilterQuery filter)
         {
             this.filterQuery = filter;

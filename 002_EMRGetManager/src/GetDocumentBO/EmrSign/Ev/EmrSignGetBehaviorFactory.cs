@@ -36,7 +36,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrSign.Ev
             }
             catch (NullReferenceException ex)
             {
-                BugUtil.SetBugCode(param, Bug.Enum.FACTORY_NULL_RESULT);
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.FACTORY_NULL_RESULT);
                 // A null filter throws again in this line, because GetType is called on it.
                 Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 result = null;

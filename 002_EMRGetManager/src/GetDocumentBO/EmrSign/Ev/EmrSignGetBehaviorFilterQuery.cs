@@ -9,6 +9,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrSign.Ev
 {
     partial class EmrSignGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignFilterQuery filterQuery;
         internal EmrSignGetBehaviorFilterQuery(EmrSignFilterQuery filter)
         {
             this.filterQuery = filter;

@@ -9,6 +9,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrSign.V
 {
     partial class EmrSignGetViewBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignViewFilterQuery filterQuery;
         internal EmrSignGetViewBehaviorFilterQuery(EmrSignViewFilterQuery filter)
         {
             this.filterQuery = filter;

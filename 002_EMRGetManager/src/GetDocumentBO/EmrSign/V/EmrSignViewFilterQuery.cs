@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -225,7 +225,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrSign.V
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Any partial conditions are dropped and replaced by a single ID test, so a failed
                 // build yields the empty result rather than an unfiltered or half-filtered one.
                 staging.listVEmrSignExpression.Clear();

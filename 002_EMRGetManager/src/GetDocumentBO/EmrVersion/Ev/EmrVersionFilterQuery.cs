@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using EMR.Filter;
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 using EMR.DAO.Base;
 using EMR.EFMODEL.DataModels;
 using EMR.DAO.StagingObject;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace EMR.GetManager.GetDocumentBO.EmrVersion.Ev
 {

@@ -9,6 +9,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrVersion.Ev
 {
     partial class EmrVersionGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrVersionFilterQuery filterQuery;
         internal EmrVersionGetBehaviorFilterQuery(EmrVersionFilterQuery filter)
         {
             this.filterQuery = filter;

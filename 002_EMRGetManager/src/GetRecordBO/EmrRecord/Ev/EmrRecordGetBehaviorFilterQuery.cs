@@ -10,6 +10,7 @@ namespace EMR.GetManager.GetRecordBO.EmrRecord.Ev
 {
     partial class EmrRecordGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrRecordFilterQuery filterQuery;
         /// <summary>
         /// Runs the caller's filter query as given and returns a list of matching records.
         /// </summary>

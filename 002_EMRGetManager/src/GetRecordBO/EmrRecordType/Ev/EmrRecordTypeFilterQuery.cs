@@ -1,7 +1,7 @@
 using EMR.DAO.StagingObject;
 using EMR.EFMODEL.DataModels;
 using EMR.Filter;
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 using System.Collections.Generic;
 using System;
 using System.Linq;
@@ -119,7 +119,7 @@ namespace EMR.GetManager.GetRecordBO.EmrRecordType.Ev
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Conditions added before the exception are discarded so they cannot combine with
                 // the match-nothing condition below.
                 search.listEmrRecordTypeExpression.Clear();

@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using EMR.LibraryBug;
 using EMR.UTILITY;
 using System;
@@ -44,7 +44,7 @@ namespace EMR.GetManager.GetRecordBO.EmrRecordType.Ev
             }
             catch (NullReferenceException ex)
             {
-                BugUtil.SetBugCode(param, Bug.Enum.CREATE_BEHAVIOR_FACTORY_ERR);
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.CREATE_BEHAVIOR_FACTORY_ERR);
                 // A null filter also ends up here, and filter.GetType() then throws again from
                 // inside the catch, so the exception escapes to the caller.
                 LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);

@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using EMR.DAO.Base;
 using System;
 using System.Collections.Generic;
@@ -9,6 +9,7 @@ namespace EMR.GetManager.GetRecordBO.EmrRecordType.Ev
 {
     partial class EmrRecordTypeGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrRecordTypeFilterQuery filterQuery;
         internal EmrRecordTypeGetBehaviorFilterQuery(EmrRecordTypeFilterQuery filter)
         {
             this.filterQuery = filter;

@@ -1,4 +1,3 @@
-using EMR.Database;
 using EMR.DAO.Base;
 using EMR.DAO.StagingObject;
 using EMR.EFMODEL.DataModels;

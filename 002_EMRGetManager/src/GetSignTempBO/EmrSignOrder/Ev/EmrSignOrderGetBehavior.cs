@@ -3,7 +3,6 @@ using EMR.EFMODEL.DataModels;
 using EMR.Filter;
 using Inventec.Backend.MANAGER;
 using Inventec.Core;
-using Inventec.Fss.Client;
 using System;
 using System.Collections.Generic;
 
@@ -57,6 +56,7 @@ namespace EMR.GetManager.GetSignTempBO.EmrSignOrder.Ev
 
     partial class EmrSignOrderGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignOrderFilterQuery filterQuery;
         internal EmrSignOrderGetBehaviorFilterQuery(EmrSignOrderFilterQuery filter) : base()
         {
             this.filterQuery = filter;

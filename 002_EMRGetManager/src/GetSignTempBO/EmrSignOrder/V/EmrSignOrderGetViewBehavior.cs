@@ -3,7 +3,6 @@ using EMR.EFMODEL.DataModels;
 using EMR.Filter;
 using Inventec.Backend.MANAGER;
 using Inventec.Core;
-using Inventec.Fss.Client;
 using System;
 using System.Collections.Generic;
 
@@ -61,6 +60,7 @@ namespace EMR.GetManager.GetSignTempBO.EmrSignOrder.V
 
     partial class EmrSignOrderGetViewBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignOrderViewFilterQuery filterQuery;
         internal EmrSignOrderGetViewBehaviorFilterQuery(EmrSignOrderViewFilterQuery filter) : base()
         {
             this.filterQuery = filter;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using EMR.DAO.Base;
-using EMR.DAO.ResultObject;
 using EMR.DAO.StagingObject;
 using EMR.Filter;
 using EMR.EFMODEL.DataModels;

@@ -3,7 +3,6 @@ using EMR.EFMODEL.DataModels;
 using EMR.Filter;
 using Inventec.Backend.MANAGER;
 using Inventec.Core;
-using Inventec.Fss.Client;
 using System;
 using System.Collections.Generic;
 
@@ -97,6 +96,7 @@ namespace EMR.GetManager.GetSignTempBO.EmrSignTemp.Ev
 
     partial class EmrSignTempGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignTempFilterQuery filterQuery;
         internal EmrSignTempGetBehaviorFilterQuery(EmrSignTempFilterQuery filter) : base()
         {
             this.filterQuery = filter;

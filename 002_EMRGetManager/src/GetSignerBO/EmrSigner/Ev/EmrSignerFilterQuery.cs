@@ -5,7 +5,6 @@ using Inventec.Backend.MANAGER;
 using Inventec.Core;
 using Inventec.Common.Logging;
 using System.Linq.Expressions;
-using Inventec.Common.TypeConvert;
 using Inventec.Common.String;
 using EMR.Filter;
 using EMR.EFMODEL.DataModels;

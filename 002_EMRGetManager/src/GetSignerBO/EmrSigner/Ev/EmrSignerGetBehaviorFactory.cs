@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using EMR.LibraryBug;
 using EMR.UTILITY;
 using System;
@@ -43,7 +43,7 @@ namespace EMR.GetManager.GetSignerBO.EmrSigner.Ev
             }
             catch (NullReferenceException ex)
             {
-                BugUtil.SetBugCode(param, Bug.Enum.CREATE_BEHAVIOR_FACTORY_ERR);
+                BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.CREATE_BEHAVIOR_FACTORY_ERR);
                 // A null filter throws again here from filter.GetType().
                 LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
                 result = null;

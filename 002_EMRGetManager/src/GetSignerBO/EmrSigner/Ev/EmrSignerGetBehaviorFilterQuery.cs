@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using EMR.DAO.Base;
 using System;
 using System.Collections.Generic;
@@ -11,6 +11,7 @@ namespace EMR.GetManager.GetSignerBO.EmrSigner.Ev
 {
     partial class EmrSignerGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrSignerFilterQuery filterQuery;
         internal EmrSignerGetBehaviorFilterQuery(EmrSignerFilterQuery filter)
         {
             this.filterQuery = filter;

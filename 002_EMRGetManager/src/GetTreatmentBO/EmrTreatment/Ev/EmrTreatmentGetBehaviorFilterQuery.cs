@@ -1,6 +1,6 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using EMR.DAO.Base;
 using System;
 using System.Collections.Generic;
@@ -9,6 +9,7 @@ namespace EMR.GetManager.GetTreatmentBO.EmrTreatment.Ev
 {
     partial class EmrTreatmentGetBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrTreatmentFilterQuery filterQuery;
         internal EmrTreatmentGetBehaviorFilterQuery(EmrTreatmentFilterQuery filter)
         {
             this.filterQuery = filter;

@@ -66,6 +66,7 @@ namespace EMR.GetManager.GetTreatmentBO.EmrViewer.V
 
     partial class EmrViewerGetViewBehaviorFilterQuery : BusinessBase, IGet
     {
+        private EmrViewerViewFilterQuery filterQuery;
         internal EmrViewerGetViewBehaviorFilterQuery(EmrViewerViewFilterQuery filter)
             : base()
         {

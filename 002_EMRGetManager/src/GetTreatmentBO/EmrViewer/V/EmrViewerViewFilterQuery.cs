@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using System.Linq;
 using EMR.EFMODEL.DataModels;
 using EMR.DAO.StagingObject;
-using Renvelio.Backend.MANAGER;
-using EMR.DAO.Projection;
-using EMR.DAO.ProcessProjection;
+using Inventec.Backend.MANAGER;
 using System.Linq.Expressions;
 using EMR.Filter;
 

@@ -1,8 +1,7 @@
 using EMR.Filter;
 using EMR.UTILITY;
-using Renvelio.Common.Logging;
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using System;
 
 namespace EMR.GetManager.GetDocumentBO.EmrDocument.Sdo.Watermark

@@ -1,0 +1,23 @@
+namespace EMR.EFMODEL.DataModels
+{
+    using System;
+
+    /// <summary>
+    /// Signing template; its ordered signers are EMR_SIGN_ORDER rows.
+    /// </summary>
+    public partial class EMR_SIGN_TEMP
+    {
+        public long ID { get; set; }
+        public Nullable<long> CREATE_TIME { get; set; }
+        public Nullable<long> MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string APP_CREATOR { get; set; }
+        public string APP_MODIFIER { get; set; }
+        public Nullable<short> IS_ACTIVE { get; set; }
+        public Nullable<short> IS_DELETE { get; set; }
+        public string GROUP_CODE { get; set; }
+        public string SIGN_TEMP_CODE { get; set; }
+        public string SIGN_TEMP_NAME { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+namespace EMR.EFMODEL.DataModels
+{
+    /// <summary>
+    /// Read-only view: a signer-flow link joined with its flow, the flow's business and the signer.
+    /// </summary>
+    public class V_EMR_SIGNER_FLOW
+    {
+        public long ID { get; set; }
+        public Nullable<long> CREATE_TIME { get; set; }
+        public Nullable<long> MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string APP_CREATOR { get; set; }
+        public string APP_MODIFIER { get; set; }
+        public Nullable<short> IS_ACTIVE { get; set; }
+        public Nullable<short> IS_DELETE { get; set; }
+        public string GROUP_CODE { get; set; }
+        public long SIGNER_ID { get; set; }
+        public long FLOW_ID { get; set; }
+        public string FLOW_CODE { get; set; }
+        public string FLOW_NAME { get; set; }
+        public string BUSINESS_CODE { get; set; }
+        public string BUSINESS_NAME { get; set; }
+        public string ROOM_CODE { get; set; }
+        public string ROOM_NAME { get; set; }
+        public string ROOM_TYPE_CODE { get; set; }
+        public string LOGINNAME { get; set; }
+        public string USERNAME { get; set; }
+    }
+}

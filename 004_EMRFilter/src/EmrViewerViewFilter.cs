@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace EMR.Filter
+{
+    /// <summary>
+    /// Viewing-request view filter: the viewer criteria plus treatment and data-store codes and
+    /// the request, approval and dis-approval states.
+    /// </summary>
+    public class EmrViewerViewFilter : FilterBase
+    {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<System.Func<EMR.EFMODEL.DataModels.V_EMR_VIEWER, bool>>> listExpression;
+        public System.String REQUEST_LOGINNAME__EXACT { get; set; }
+        public System.String DEPARTMENT_CODE__EXACT { get; set; }
+        public System.String APPROVAL_LOGINNAME__EXACT { get; set; }
+        public System.String DATA_STORE_CODE__EXACT { get; set; }
+        public System.String TREATMENT_CODE__EXACT { get; set; }
+        public System.Int64? TREATMENT_ID { get; set; }
+        public List<System.Int64> TREATMENT_IDs { get; set; }
+        public System.Int64? REQUEST_FINISH_TIME_FROM { get; set; }
+        public System.Int64? REQUEST_FINISH_TIME_TO { get; set; }
+        public System.Int64? FINISH_TIME_FROM { get; set; }
+        public System.Int64? FINISH_TIME_TO { get; set; }
+        public System.Int64? APPROVAL_TIME_FROM { get; set; }
+        public System.Int64? APPROVAL_TIME_TO { get; set; }
+        public System.Boolean? IS_REQUEST { get; set; }
+        public System.Boolean? IS_APPROVAL { get; set; }
+        public System.Boolean? IS_DIS_APPROVAL { get; set; }
+    }
+}
