@@ -38,8 +38,8 @@ namespace EMR.GetManager.GetSignerBO
         }
 
         /// <summary>
-        /// A List result cannot be converted by Convert.ChangeType, so a List T ends in the catch
-        /// and returns default(T).
+        /// Convert.ChangeType returns a result that already is T (e.g. a List for List T); a result of
+        /// another shape ends in the catch and returns default(T).
         /// </summary>
         public T Get<T>(object data)
         {

@@ -37,7 +37,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
                     // filter is only logged.
                     if ((filterQuery.TREATMENT_ID.HasValue || this.IsNotNullOrEmpty(filterQuery.TREATMENT_IDs)))
                     {
-                        // Keys look like "DOC_CODE_<code>" or "MER_CODE_<code>", so an unmerged
+                        // Keys look like "DOC_CODE_<code>" or "MER_CODE_<treatment>_<code>", so an unmerged
                         // document and a merge group share one dictionary without clashing, even
                         // when a document code equals a merge code.
                         string format = "{0}_{1}";
@@ -97,7 +97,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
                                     }
                                     else
                                     {
-                                        var key = String.Format(format, prefixMerCode, item.MERGE_CODE);
+                                        var key = String.Format(format, prefixMerCode, treatment.Key + "_" + item.MERGE_CODE);
                                         // Each group is resolved once, at its first member; later
                                         // members are skipped.
                                         if (rs.ContainsKey(key))
@@ -128,7 +128,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
 
                                         // The key is rebuilt from the chosen item, whose
                                         // MERGE_CODE is the same as the current item's.
-                                        key = String.Format(format, prefixMerCode, firstItem.MERGE_CODE);
+                                        key = String.Format(format, prefixMerCode, treatment.Key + "_" + firstItem.MERGE_CODE);
                                         rs[key] = firstItem;
                                     }
                                 }

@@ -49,9 +49,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
                     }
                     else
                     {
-                        // A document with a NEXT_FLOW_ID passes both the true and the false
-                        // branch, so such rows are listed whichever way HAS_NEXT_SIGNER is set.
-                        listExpression.Add(o => o.NEXT_SIGNER == null || o.NEXT_FLOW_ID.HasValue);
+                        listExpression.Add(o => o.NEXT_SIGNER == null && !o.NEXT_FLOW_ID.HasValue);
                     }    
                 }
 
