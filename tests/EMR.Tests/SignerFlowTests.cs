@@ -37,10 +37,9 @@ namespace EMR.Tests
             Assert.False(param.HasException);
 
             CommonParam paged = new CommonParam { Start = 1, Limit = 2 };
-            List<EMR_SIGNER> page = new EmrSignerGetManager(paged).Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { IDs = all });
+            List<EMR_SIGNER> page = new EmrSignerGetManager(paged).Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { IDs = all, ORDER_FIELD = "ID", ORDER_DIRECTION = "DESC" });
             Assert.Equal(3, paged.Count);
-            Assert.Equal(2, page.Count);
-            Assert.Subset(all.ToHashSet(), page.Select(o => o.ID).ToHashSet());
+            Assert.Equal(new[] { b, a }, page.Select(o => o.ID));
             Assert.False(paged.HasException);
         }
 

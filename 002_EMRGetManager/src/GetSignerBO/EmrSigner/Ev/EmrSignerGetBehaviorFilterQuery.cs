@@ -41,6 +41,8 @@ namespace EMR.GetManager.GetSignerBO.EmrSigner.Ev
                     // The conditions from ToQuery are joined with AND as they stand.
                     query += string.Join(" AND ", Join); ;
                 }
+                // The total is counted without the ORDER BY, which a Count(*) query cannot carry.
+                var countQuery = query;
                 // Sorting is added only when the field is an identifier such as SIGN_ORDER or
                 // T.NAME and the direction is ASC or DESC in any case. Otherwise no ORDER BY is
                 // added.
@@ -54,7 +56,7 @@ namespace EMR.GetManager.GetSignerBO.EmrSigner.Ev
                 // so param.Count holds the total across all pages.
                 if (param.Start.HasValue && param.Limit.HasValue)
                 {
-                    param.Count = DAOWorker.SqlDAO.GetSqlSingle<int>(string.Format(query, "Count(*)"));
+                    param.Count = DAOWorker.SqlDAO.GetSqlSingle<int>(string.Format(countQuery, "Count(*)"));
                     // For example, Start 20 and Limit 10 return rows 21 to 30 in ORDER BY order.
                     query += string.Format( " OFFSET {0} ROWS FETCH NEXT {1} ROWS ONLY", param.Start, param.Limit);
                 }
