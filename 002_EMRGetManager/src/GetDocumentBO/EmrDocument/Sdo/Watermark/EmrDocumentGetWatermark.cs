@@ -37,7 +37,9 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Sdo.Watermark
                 if (document != null)
                 {
                     EmrSignFilterQuery signFilter = new EmrSignFilterQuery() { DOCUMENT_ID = document.ID, ORDER_FIELD = "NUM_ORDER", ORDER_DIRECTION = "ASC" };
-                    List<EMR_SIGN> signs = DAOWorker.EmrSignDAO.Get(signFilter.Query(), param);
+                    // A fresh CommonParam, as the merge view does, so the caller's paging neither cuts the signs
+                    // nor overwrites param.Count.
+                    List<EMR_SIGN> signs = DAOWorker.EmrSignDAO.Get(signFilter.Query(), new CommonParam());
                     if (filter.IS_INCLUDE_POINT != true)
                     {
                         // The page and position of each sign are given only on request.
