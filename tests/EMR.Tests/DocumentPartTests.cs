@@ -68,6 +68,7 @@ namespace EMR.Tests
 
             Assert.Equal(new byte[] { 1, 2 }, manager.Get<EMR_DOCUMENT_CONTENT>(a).IMAGE_CONTENT);
             Assert.Equal(new[] { b, c }, Ids(manager.Get<List<EMR_DOCUMENT_CONTENT>>(new List<long> { b, c }), o => o.ID));
+            Assert.Empty(manager.Get<List<EMR_DOCUMENT_CONTENT>>(new List<long>()));
             Assert.Equal(new[] { a, b }, Ids(manager.Get<List<EMR_DOCUMENT_CONTENT>>(new EmrDocumentContentFilterQuery { DOCUMENT_ID = document }), o => o.ID));
             Assert.False(param.HasException);
         }

@@ -32,6 +32,7 @@ namespace EMR.Tests
             Assert.Equal("sa" + a, manager.Get<EMR_SIGNER>(a).LOGINNAME);
             Assert.Equal(b, manager.Get<EMR_SIGNER>("sb" + b).ID);
             Assert.Equal(new[] { a, c }, manager.Get<List<EMR_SIGNER>>(new List<long> { a, c }).Select(o => o.ID).OrderBy(o => o));
+            Assert.Empty(manager.Get<List<EMR_SIGNER>>(new List<long>()));
             List<long> all = new List<long> { a, b, c };
             Assert.Equal(new[] { a, b }, manager.Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { IDs = all, DEPARTMENT_CODE__EXACT = "K" + a }).Select(o => o.ID).OrderBy(o => o));
             Assert.False(param.HasException);
@@ -55,6 +56,7 @@ namespace EMR.Tests
             EmrSignerGetManager manager = new EmrSignerGetManager(param);
 
             Assert.Equal(new[] { a, c }, manager.Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { LOGINNAMEs = new List<string> { "o'hara" + a, "lc" + c } }).Select(o => o.ID).OrderBy(o => o));
+            Assert.Empty(manager.Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { LOGINNAMEs = new List<string>() }));
             Assert.Equal(a, Assert.Single(manager.Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { LOGINNAME__EXACT = "o'hara" + a })).ID);
             Assert.Equal(b, Assert.Single(manager.Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { IDs = all, KEY_WORD = " o'NEIL " })).ID);
             Assert.Equal(c, Assert.Single(manager.Get<List<EMR_SIGNER>>(new EmrSignerFilterQuery { IDs = all, KEY_WORD = "khoa" })).ID);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace EMR.EFMODEL.Decorator
 {
@@ -22,6 +23,7 @@ namespace EMR.EFMODEL.Decorator
         /// runs again on the next call. Entries already added are overwritten by the indexer, so
         /// the repeat adds no duplicates.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private static void Load()
         {
             try

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace EMR.EFMODEL.Decorator
 {
@@ -18,6 +19,7 @@ namespace EMR.EFMODEL.Decorator
 
         private static bool isLoaded = false;
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private static void Load()
         {
             try

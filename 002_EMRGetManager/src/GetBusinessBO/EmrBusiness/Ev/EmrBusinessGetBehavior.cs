@@ -79,10 +79,9 @@ namespace EMR.GetManager.GetBusinessBO.EmrBusiness.Ev
             }
             catch (NullReferenceException ex)
             {
-                // A null filter also ends here, and then filter.GetType() in the message throws
-                // out of the method.
+                // A null filter also ends here.
                 UTILITY.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.ApiHasExeption);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 behavior = null;
             }
             catch (Exception ex)

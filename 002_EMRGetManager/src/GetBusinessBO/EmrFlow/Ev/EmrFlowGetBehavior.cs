@@ -76,10 +76,8 @@ namespace EMR.GetManager.GetBusinessBO.EmrFlow.Ev
             }
             catch (NullReferenceException ex)
             {
-                // With a null filter, the GetType() call in this message throws again and is not
-                // caught.
                 UTILITY.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.ApiHasExeption);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 behavior = null;
             }
             catch (Exception ex)

@@ -78,9 +78,9 @@ namespace EMR.GetManager.GetBusinessBO.EmrFlow.V
             }
             catch (NullReferenceException ex)
             {
-                // A null filter reaches this catch and then throws again on filter.GetType().
+                // A null filter reaches this catch too.
                 UTILITY.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.ApiHasExeption);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 behavior = null;
             }
             catch (Exception ex)

@@ -42,9 +42,7 @@ namespace EMR.GetManager.GetBusinessBO.EmrSignerFlow.Ev
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.INVALID_WRONG_INPUT);
-                // A null filter also throws here, and this GetType call throws again inside the
-                // handler.
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

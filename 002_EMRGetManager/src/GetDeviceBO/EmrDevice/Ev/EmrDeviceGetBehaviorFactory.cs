@@ -45,8 +45,7 @@ namespace EMR.GetManager.GetDeviceBO.EmrDevice.Ev
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.INVALID_WRONG_INPUT);
-                // With a null filter this GetType call throws again inside the handler.
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

@@ -28,14 +28,14 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Ev
                 result = new EmrDocumentGetBehaviorFilterQuery(param, (EmrDocumentFilterQuery)filter);
 
                 // Unsupported types are routed to the handler below, which sets bug code 998 and
-                // returns null. If filter is null, the log line throws again.
+                // returns null.
                 if (result == null) throw new NullReferenceException();
             }
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Code998);
 
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

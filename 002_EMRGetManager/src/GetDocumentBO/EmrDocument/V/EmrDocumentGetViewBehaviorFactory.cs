@@ -19,8 +19,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
             try
             {
                 // If filter is null, the GetType call throws NullReferenceException, which lands
-                // in the same handler as an unmatched type. That handler then calls GetType on
-                // null again, and the throw escapes this method.
+                // in the same handler as an unmatched type.
                 if (filter.GetType() == typeof(Int64))
                 result = new EmrDocumentGetViewBehaviorId(param, (Int64)filter);
                 else if (filter.GetType() == typeof(List<Int64>))
@@ -40,7 +39,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.V
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Code998);
 
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

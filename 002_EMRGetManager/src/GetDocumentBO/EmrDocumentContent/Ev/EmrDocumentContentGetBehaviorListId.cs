@@ -34,8 +34,9 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocumentContent.Ev
                 // A null list returns null with no query run and no error flagged.
                 if (this.filter != null)
                 {
-                    // The list goes in as IDs; how an empty list is handled rests on Query().
-                    result = DAOWorker.EmrDocumentContentDAO.Get(new EmrDocumentContentFilterQuery(){ IDs = this.filter }.Query(), param);
+                    // Query() adds no condition for an empty IDs list, so an empty list gives an empty
+                    // result without a query.
+                    result = this.filter.Count > 0 ? DAOWorker.EmrDocumentContentDAO.Get(new EmrDocumentContentFilterQuery(){ IDs = this.filter }.Query(), param) : new List<EMR_DOCUMENT_CONTENT>();
                 }
             }
             catch (Exception ex)

@@ -45,9 +45,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocumentGroup.Ev
             catch (NullReferenceException ex)
             {
                EMR.UTILITY.BugUtil.SetBugCode(param, EMR.LibraryBug.Bug.Enum.EMR_GET_COMMON_TYPE_INVALID);
-                // A null filter throws again at filter.GetType() inside this catch and escapes the
-                // method.
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

@@ -44,7 +44,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocumentType.Ev
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.GENERAL_ERROR);
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

@@ -43,7 +43,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrRelation.Ev
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.FACTORY_NULL_RESULT);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

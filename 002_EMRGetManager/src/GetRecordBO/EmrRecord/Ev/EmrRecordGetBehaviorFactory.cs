@@ -41,10 +41,8 @@ namespace EMR.GetManager.GetRecordBO.EmrRecord.Ev
             }
             catch (NullReferenceException nex)
             {
-                // A null filter also lands here from the GetType call above, and then GetType
-                // throws again inside this handler.
                 EMR.UTILITY.BugUtil.SetBugCode(param, EMR.LibraryBug.Bug.Enum.O4B3);
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), nex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), nex);
                 behavior = null;
             }
             catch (Exception ex)

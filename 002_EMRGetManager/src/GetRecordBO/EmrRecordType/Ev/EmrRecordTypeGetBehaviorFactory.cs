@@ -45,9 +45,7 @@ namespace EMR.GetManager.GetRecordBO.EmrRecordType.Ev
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.CREATE_BEHAVIOR_FACTORY_ERR);
-                // A null filter also ends up here, and filter.GetType() then throws again from
-                // inside the catch, so the exception escapes to the caller.
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

@@ -42,11 +42,8 @@ namespace EMR.GetManager.GetSignTempBO.EmrSignOrder.V
             }
             catch (NullReferenceException ex)
             {
-                // Both an unsupported filter type and a null filter end up here. With a null
-                // filter, the filter.GetType() call in the log message throws again and escapes
-                // the factory.
                 UTILITY.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.ApiHasExeption);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 behavior = null;
             }
             catch (Exception ex)

@@ -79,10 +79,9 @@ namespace EMR.GetManager.GetSignTempBO.EmrSignTemp.Ev
             }
             catch (NullReferenceException ex)
             {
-                // A null filter also lands here. The filter.GetType() call in the message then
-                // throws outside any catch.
+                // A null filter also lands here.
                 UTILITY.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.ApiHasExeption);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + Inventec.Common.Logging.LogUtil.TraceData("filter", filter), ex);
                 behavior = null;
             }
             catch (Exception ex)

@@ -186,10 +186,10 @@ namespace EMR.GetManager.GetSignerBO.EmrSigner.Ev
                 if (LOGINNAMEs != null)
                 {
                     // Each login name is quoted after doubling its single quotes, e.g. O'Hara
-                    // becomes 'O''Hara'. An empty but non-null LOGINNAMEs yields "LOGINNAME IN
-                    // ()".
+                    // becomes 'O''Hara'. An empty but non-null LOGINNAMEs matches no rows, as in
+                    // Query.
                     string expStr = "(" + string.Join(",", LOGINNAMEs.Select(s => String.Format("'{0}'", EscapeSql(s))).ToList()) + ")"; ;
-                    listExpressionSql.Add(String.Format("LOGINNAME IN {0}", expStr));
+                    listExpressionSql.Add(LOGINNAMEs.Count > 0 ? String.Format("LOGINNAME IN {0}", expStr) : "1 = 0");
                 }
                 if (!string.IsNullOrWhiteSpace(this.KEY_WORD))
                 {

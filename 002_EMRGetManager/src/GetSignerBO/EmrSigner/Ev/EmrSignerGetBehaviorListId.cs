@@ -36,7 +36,9 @@ namespace EMR.GetManager.GetSignerBO.EmrSigner.Ev
                     // This local shadows the field, so this.filter below is still the id list.
                     EmrSignerFilterQuery filter = new EmrSignerFilterQuery();
                     filter.IDs = this.filter;
-                    result = DAOWorker.EmrSignerDAO.Get(filter.Query(), param);
+                    // Query() adds no condition for an empty IDs list, so an empty list gives an empty
+                    // result without a query.
+                    result = this.filter.Count > 0 ? DAOWorker.EmrSignerDAO.Get(filter.Query(), param) : new List<EMR.EFMODEL.DataModels.EMR_SIGNER>();
                 }
             }
             catch (Exception ex)

@@ -27,7 +27,7 @@ namespace EMR.GetManager.GetTreatmentBO.EmrViewer.V
             {
                 // The types are compared exactly, so an int id, an array of ids or a subclass of
                 // the filter query matches no branch. A null filter throws here and lands in the
-                // general catch below, not the invalid-input branch.
+                // invalid-input branch.
                 if (filter.GetType() == typeof(long))
                 {
                     result = new EmrViewerGetViewBehaviorId(param, (long)filter);
@@ -48,9 +48,7 @@ namespace EMR.GetManager.GetTreatmentBO.EmrViewer.V
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, EMR.LibraryBug.Bug.Enum.CommonData__GetTreatmentBO__InvalidDataInput);
-                // This log line calls filter.GetType() again, so it needs a non-null filter. That
-                // holds here, because a null filter fails above before any result is set.
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)

@@ -27,7 +27,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Tdo.Patient
             catch (NullReferenceException ex)
             {
                 BugUtil.SetBugCode(param, EMR.LibraryBug.Bug.Enum.EMR_GET_COMMON_TYPE_INVALID);
-                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter.GetType().ToString() + LogUtil.TraceData("filter", filter), ex);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + filter?.GetType() + LogUtil.TraceData("filter", filter), ex);
                 result = null;
             }
             catch (Exception ex)
