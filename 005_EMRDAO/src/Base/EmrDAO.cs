@@ -32,6 +32,15 @@ namespace EMR.DAO.Base
         /// <summary>EMR_SIGNER by LOGINNAME (the kind's code column).</summary>
         public T GetByLoginname(string loginname, TSo so) => GetByCode(loginname, so);
 
+        /// <summary>The number of rows satisfying every filter, counted in the database.</summary>
+        public long Count(TSo so)
+        {
+            using (EmrContext db = new EmrContext())
+            {
+                return Filter(db, filters(so)).LongCount();
+            }
+        }
+
         /// <summary>
         /// The rows satisfying every filter, sorted by the SO's order fields. With param.Start and
         /// param.Limit both set, param.Count gets the total and only that page is returned (then

@@ -65,10 +65,7 @@ namespace EMR.GetManager.GetDocumentBO.EmrDocument.Sdo.Count
             EmrDocumentCountSDO result = null;
             try
             {
-                // An empty page: the database counts the matching rows and none are loaded.
-                CommonParam countParam = new CommonParam() { Start = 0, Limit = 0 };
-                DAOWorker.EmrDocumentDAO.Get(staging, countParam);
-                result = new EmrDocumentCountSDO() { Count = countParam.Count ?? 0 };
+                result = new EmrDocumentCountSDO() { Count = DAOWorker.EmrDocumentDAO.Count(staging) };
             }
             catch (Exception ex)
             {
